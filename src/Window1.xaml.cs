@@ -94,5 +94,10 @@ namespace Timer_Beispiel
 			timer.Tick += new EventHandler(timer3_Ereignis);
 			timer.Start();
 		}
+
+		private void buttonEnde_Click(object sender, RoutedEventArgs e)
+		{
+			this.Close();
+		}
 	}
 }
